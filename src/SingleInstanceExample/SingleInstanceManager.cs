@@ -47,5 +47,15 @@ namespace SingleInstanceExample
 	    // after the WPF loop ends.
 	    return false;
         }   
+	    
+	    /// <summary>
+        /// 二重起動処理: brings the running window back instead of starting another copy.
+        /// </summary>
+        /// <param name="eventArgs"></param>
+        protected override void OnStartupNextInstance(StartupNextInstanceEventArgs eventArgs)
+        {
+            base.OnStartupNextInstance(eventArgs);
+            this.Application.Activate();
+        }
     }
 }
