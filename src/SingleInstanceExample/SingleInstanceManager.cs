@@ -13,8 +13,8 @@ namespace SingleInstanceExample
         [STAThread]
         public static void Main(string[] args)
         {
-            // The fixed start password chooses the Maintenance role.
-            SingleInstanceManager sim = new SingleInstanceManager("ServiceTool");
+            // The start password, the first argument of the launch, chooses the role.
+            SingleInstanceManager sim = new SingleInstanceManager(args.Length > 0 ? args[0] : string.Empty);
             sim.Run(args);
         }
 	    
