@@ -390,8 +390,8 @@ namespace Initialization.Model
             try
             {
                 // The existing target is removed first because File.Copy without overwrite throws
-                // when the destination exists.
-                if (File.Exists(destination))
+                // when the destination exists. It is kept when there is no default to copy.
+                if (File.Exists(source) && File.Exists(destination))
                 {
                     File.SetAttributes(destination, FileAttributes.Normal);
                     File.Delete(destination);
