@@ -110,8 +110,7 @@ namespace Initialization.Model
             // stay empty until this call.
             InitializePath();
 
-            // If this fails, InitializeToolSettingObj stays null and the later lookups throw a
-            // null reference error.
+            // Like LoadSetting, this throws if the tool settings file is missing or malformed.
             InitializeXML();
             InitializationViewModel = new InitializationViewModel(this, LocalizeInfoObj);
             InitializationView = new InitializationView();
@@ -230,6 +229,7 @@ namespace Initialization.Model
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
