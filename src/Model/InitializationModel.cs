@@ -226,6 +226,7 @@ namespace Initialization.Model
                 // separator.
                 FileStream xmlReaderFile = new FileStream(_applicationRootPath + @"\\Bin\Platform\Applications\Plugins\DomainExtenders\InitializationDomainExtender\InitializeToolDomainExtenderSetting.xml", FileMode.Open);
                 InitializeToolSettingObj = (InitializationDomainExtenderSetting)xmlSerializer.Deserialize(xmlReaderFile);
+                xmlReaderFile.Close();
             }
             catch (Exception ex)
             {
