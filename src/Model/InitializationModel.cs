@@ -198,7 +198,7 @@ namespace Initialization.Model
             if (msgResult == MessageBoxResult.OK)
             {
                 // Controls are disabled before the worker starts; worker_DoWork turns them back on
-                // when it ends.
+                // when it ends, and worker_RunWorkerCompleted when it fails.
                 InitializationViewModel.DisableControls();
                 IncrementProgressBackgroundWorker();
             }
@@ -750,6 +750,13 @@ namespace Initialization.Model
             // IsInProgress is cleared only here, after DoWork returns, so a new run can start only
             // once the worker has finished.
             InitializationViewModel.IsInProgress = false;
+
+            // A failed run is reported instead of completion, and the controls are turned back on.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, InitializationViewModel.MessageBoxTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                InitializationViewModel.EnableControls();
+            }
         }
 
         /// <summary>
