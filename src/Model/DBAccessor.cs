@@ -94,8 +94,8 @@ namespace Initialization.Model
             this.OpenLocalDBConnection();
             try
             {
-                // Any failure here is swallowed, and the method then returns the IDs gathered so
-                // far, possibly none. Callers cannot tell an error from an empty result.
+                // A failure here is passed on to the caller, so an error is not mistaken for an
+                // empty result.
                 OleDbDataReader reader = LocalDBCommand.ExecuteReader();
                 exportAsDt.Load(reader);
 
@@ -104,9 +104,9 @@ namespace Initialization.Model
                     foreach (DataColumn col in exportAsDt.Columns)
                     {
                         // Only the column named exactly EXPOSE_IMAGE_INFO_LID is read, so a query
-                        // that does not select it returns an empty list. A DBNull value makes
-                        // Convert.ToInt32 throw, which ends the loop through the catch.
-                        if (col.ColumnName == "EXPOSE_IMAGE_INFO_LID")
+                        // that does not select it returns an empty list. A row whose ID is DBNull
+                        // names no study files and is skipped.
+                        if (col.ColumnName == "EXPOSE_IMAGE_INFO_LID" && dr[col] != DBNull.Value)
                         {
                             this.ImageInfoLIDList.Add(Convert.ToInt32(dr[col]));
                         }
@@ -117,7 +117,7 @@ namespace Initialization.Model
             }
             catch (Exception)
             {
-                // do nothing
+                throw;
             }
             finally
             {
@@ -146,7 +146,7 @@ namespace Initialization.Model
                 this.OpenLocalDBConnection();
 
                 // In Jet SQL, DELETE * FROM removes every row and keeps the table itself. A
-                // failure is caught and not reported to the caller.
+                // failure is passed on to the caller.
                 string sql = "DELETE * FROM " + tblName;
                 LocalDBCommand.CommandText = sql;
 
@@ -154,7 +154,7 @@ namespace Initialization.Model
             }
             catch (Exception)
             {
-                // do nothing
+                throw;
             }
             finally
             {

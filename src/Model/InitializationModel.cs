@@ -329,6 +329,7 @@ namespace Initialization.Model
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -476,7 +477,7 @@ namespace Initialization.Model
         #region InitializeOperationData
         /// <summary>
         /// Study files are deleted before the tables are cleared, because the image IDs are read
-        /// from EXPOSE_IMAGE_INFO_TBL.
+        /// from EXPOSE_IMAGE_INFO_TBL; a failed read leaves the tables as they are.
         /// </summary>
         private void InitializeOperationData(string sourcePath)
         {
@@ -501,6 +502,7 @@ namespace Initialization.Model
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
         #endregion
@@ -704,8 +706,7 @@ namespace Initialization.Model
                 InitializationViewModel.Max = count;
 
                 InitializeFiles(_role, type);
-                // Fills the bar when fewer than Max items were processed, for example when an
-                // exception stopped a category early.
+                // Fills the bar when fewer than Max items were processed.
                 AdjustValue();
             }
             if (InitializationViewModel.IsSettingChecked)
