@@ -520,10 +520,9 @@ namespace Initialization.Model
                     {
                         DeleteStudy(dirInfo, imageLID);
 
-                        // After the matching files are deleted, a folder with no files directly
-                        // inside it is removed; Delete throws if subfolders remain, which ends
-                        // this pass.
-                        if (dirInfo.GetFiles().Count() == 0)
+                        // After the matching files are deleted, a folder left with no files and
+                        // no subfolders is removed.
+                        if (dirInfo.GetFileSystemInfos().Count() == 0)
                         {
                             dirInfo.Delete();
                         }
@@ -537,7 +536,7 @@ namespace Initialization.Model
                     {
                         DeleteStudy(dirInfo, imageLID);
 
-                        if (dirInfo.GetFiles().Count() == 0)
+                        if (dirInfo.GetFileSystemInfos().Count() == 0)
                         {
                             dirInfo.Delete();
                         }
@@ -551,7 +550,7 @@ namespace Initialization.Model
                     {
                         DeleteStudy(dirInfo, imageLID);
 
-                        if (dirInfo.GetFiles().Count() == 0)
+                        if (dirInfo.GetFileSystemInfos().Count() == 0)
                         {
                             dirInfo.Delete();
                         }
@@ -565,7 +564,7 @@ namespace Initialization.Model
                     {
                         DeleteStudy(dirInfo, imageLID);
 
-                        if (dirInfo.GetFiles().Count() == 0)
+                        if (dirInfo.GetFileSystemInfos().Count() == 0)
                         {
                             dirInfo.Delete();
                         }
@@ -580,7 +579,7 @@ namespace Initialization.Model
                       
                         DeleteStudy(dirInfo, imageLID);
 
-                        if (dirInfo.GetFiles().Count() == 0)
+                        if (dirInfo.GetFileSystemInfos().Count() == 0)
                         {
                             dirInfo.Delete();
                         }
@@ -597,8 +596,7 @@ namespace Initialization.Model
         #region DeleteStudy
         /// <summary>
         /// A file matches when the part of its name before the first dot equals the image ID, for
-        /// example 1234.raw for ID 1234. A name that is not numeric throws and stops the scan of
-        /// this folder.
+        /// example 1234.raw for ID 1234. A name that is not numeric matches no ID.
         /// </summary>
         private void DeleteStudy(DirectoryInfo dirInfo, int imageLID)
         {
@@ -612,7 +610,8 @@ namespace Initialization.Model
                 if (fileNames != null)
                     fileName = fileNames.First();
 
-                if (imageLID.Equals(Convert.ToInt32(fileName)))
+                int fileLID;
+                if (int.TryParse(fileName, out fileLID) && imageLID.Equals(fileLID))
                 {
                     File.SetAttributes(fileInfo.FullName, FileAttributes.Normal);
                     File.Delete(fileInfo.FullName);
