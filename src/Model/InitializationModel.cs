@@ -276,10 +276,13 @@ namespace Initialization.Model
                     {
                         string line = reader.ReadLine();
                         // Each line has the form kind,relativePath, for example f,Log\App.log.
-                        // Kind f means a file and d means a directory. Other kinds are ignored. A
-                        // line without a comma throws, which ends the processing of every CSV file
-                        // in the folder.
+                        // Kind f means a file and d means a directory. Other kinds are ignored, and
+                        // a line without a comma names nothing and is skipped.
                         string[] files = line.Split(',');
+                        if (files.Length < 2)
+                        {
+                            continue;
+                        }
                         string type1 = files[0];
                         string sourcePath = InitializeToolSettingObj.InstallFolder + @"\" + files[1].ToString();
                         // The default copy has the same relative path under
