@@ -328,6 +328,7 @@ namespace Initialization.Model
                             }
                         }
                     }
+                    reader.Close();
                 }
             }
             catch (Exception ex)
