@@ -20,7 +20,7 @@ namespace Initialization.Tests
         [Fact]
         public void EveryBindingNamesAViewModelPropertyAndTheControlsAreBound()
         {
-            XDocument view = XDocument.Load(Path.Combine(Root, "src", "View", "Initializationview.xaml"));
+            XDocument view = XDocument.Load(Path.Combine(Root, "src", "View", "InitializationView.xaml"));
             string[] bindings = view.Descendants().SelectMany(element => element.Attributes()
                 .Select(attribute => new { element, attribute, match = Regex.Match(attribute.Value, @"^\{Binding (\w+)\}$") })
                 .Where(item => item.match.Success)
