@@ -360,10 +360,10 @@ namespace Initialization.Model
                     if (Directory.Exists(sourcePath))
                     {
                         DirectoryInfo targetLogDir = new DirectoryInfo(sourcePath);
-                        foreach (FileInfo filrInfo in targetLogDir.GetFiles())
+                        foreach (FileInfo fileInfo in targetLogDir.GetFiles())
                         {
-                            File.SetAttributes(filrInfo.FullName, FileAttributes.Normal);
-                            File.Delete(filrInfo.FullName);
+                            File.SetAttributes(fileInfo.FullName, FileAttributes.Normal);
+                            File.Delete(fileInfo.FullName);
                             InitializationViewModel.ValueProgressBar += 1;
                         }
 
@@ -440,8 +440,8 @@ namespace Initialization.Model
                 {
                     // CreateSubdirectory does nothing if the folder exists, so repeated restores
                     // merge into the existing tree.
-                    DirectoryInfo newDirctoryInfo = destination.CreateSubdirectory(targetsubdirectory.Name);
-                    OverWriteDirectorySettings(targetsubdirectory, newDirctoryInfo);
+                    DirectoryInfo newDirectoryInfo = destination.CreateSubdirectory(targetsubdirectory.Name);
+                    OverWriteDirectorySettings(targetsubdirectory, newDirectoryInfo);
                 }
             }
             catch (Exception exp)
@@ -742,7 +742,7 @@ namespace Initialization.Model
 
             // This runs on the worker thread, so the message box and EnableControls are called
             // outside the UI thread.
-            MessageBox.Show(InitializationViewModel.InitializeCompletedMesssage, InitializationViewModel.MessageBoxTitle, MessageBoxButton.OK);
+            MessageBox.Show(InitializationViewModel.InitializeCompletedMessage, InitializationViewModel.MessageBoxTitle, MessageBoxButton.OK);
 
             InitializationViewModel.EnableControls();
 

@@ -20,9 +20,9 @@ namespace Initialization.ViewModel
         private RelayCommand _closeCommand;
 
         /// <summary>
-        /// Defines the _initalizeCommand.
+        /// Defines the _initializeCommand.
         /// </summary>
-        private RelayCommand _initalizeCommand;
+        private RelayCommand _initializeCommand;
 
         /// <summary>
         /// Defines the _max.
@@ -572,7 +572,7 @@ namespace Initialization.ViewModel
 
                         break;
                     // The key and the property name differ here: this key fills the property
-                    // InitializeCompletedMesssage.
+                    // InitializeCompletedMessage.
                     case "InitializationCompletedMessage":
                         {
                             this._msgInitializationCompleted = this.LocalizeDictionary.LocalizeList[i].Value;
@@ -845,7 +845,7 @@ namespace Initialization.ViewModel
             {
                 // This uses the same lazy creation as CloseCommand and is likewise always
                 // executable.
-                return this._initalizeCommand ?? (this._initalizeCommand = new RelayCommand(param => this.OnInitializeButtonClick()));
+                return this._initializeCommand ?? (this._initializeCommand = new RelayCommand(param => this.OnInitializeButtonClick()));
             }
         }
 
@@ -1675,9 +1675,9 @@ namespace Initialization.ViewModel
         }
 
         /// <summary>
-        /// Defines the InitializeCompletedMesssage.
+        /// Defines the InitializeCompletedMessage.
         /// </summary>
-        public string InitializeCompletedMesssage
+        public string InitializeCompletedMessage
         {
             get
             {
@@ -1687,9 +1687,9 @@ namespace Initialization.ViewModel
             set
             {
                 this._msgInitializationCompleted = value;
-                // The notified name must stay "InitializeCompletedMesssage", exactly as the
-                // property is spelled, or bindings to it are not refreshed.
-                this.OnPropertyChanged("InitializeCompletedMesssage");
+                // The notified name must match the property name exactly, or bindings to it are
+                // not refreshed.
+                this.OnPropertyChanged("InitializeCompletedMessage");
             }
         }
 
