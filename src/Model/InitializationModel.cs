@@ -278,51 +278,51 @@ namespace Initialization.Model
                         // Each line has the form kind,relativePath, for example f,Log\App.log.
                         // Kind f means a file and d means a directory. Other kinds are ignored, and
                         // a line without a comma names nothing and is skipped.
-                        string[] files = line.Split(',');
-                        if (files.Length < 2)
+                        string[] fields = line.Split(',');
+                        if (fields.Length < 2)
                         {
                             continue;
                         }
-                        string type1 = files[0];
-                        string sourcePath = InitializeToolSettingObj.InstallFolder + @"\" + files[1].ToString();
+                        string kind = fields[0];
+                        string targetPath = InitializeToolSettingObj.InstallFolder + @"\" + fields[1];
                         // The default copy has the same relative path under
-                        // DefaultFileFolder\DefaultSettings, so source and default trees mirror
+                        // DefaultFileFolder\DefaultSettings, so target and default trees mirror
                         // each other.
-                        defaultPath = InitializeToolSettingObj.DefaultFileFolder + @"\DefaultSettings\" + files[1].ToString();
+                        defaultPath = InitializeToolSettingObj.DefaultFileFolder + @"\DefaultSettings\" + fields[1];
 
                         if (type == "LogFiles" || type == "CorrectionDataFiles")
                         {
-                            switch (type1.ToLower())
+                            switch (kind.ToLower())
                             {
                                 case "f":
-                                    DeleteFiles(sourcePath, "f");
+                                    DeleteFiles(targetPath, "f");
                                     break;
                                 case "d":
-                                    DeleteFiles(sourcePath, "d");
+                                    DeleteFiles(targetPath, "d");
                                     break;
                             }
                         }
                         else if (type == "OperationDataFiles")
                         {
-                            switch (type1.ToLower())
+                            switch (kind.ToLower())
                             {
                                 case "f":
                                     // For operation data the path is not used; each f line deletes
                                     // all study files and clears the database tables again.
-                                    InitializeOperationData(sourcePath);
+                                    InitializeOperationData(targetPath);
                                     break;
                             }
                         }
                         else
                         {
-                            switch (type1.ToLower())
+                            switch (kind.ToLower())
                             {
                                 case "f":
-                                    OverWriteSettingsFiles(defaultPath, sourcePath);
+                                    OverWriteSettingsFiles(defaultPath, targetPath);
                                     break;
                                 case "d":
                                     DirectoryInfo source = new DirectoryInfo(defaultPath);
-                                    DirectoryInfo target = new DirectoryInfo(sourcePath);
+                                    DirectoryInfo target = new DirectoryInfo(targetPath);
                                     OverWriteDirectorySettings(source, target);
                                     break;
                             }
