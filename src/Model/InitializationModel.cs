@@ -101,9 +101,8 @@ namespace Initialization.Model
         public InitializationModel(string role)
         {
             Role = role;
-            LocalizeInfoObj = new LocalizeDictionary();
-            // The first dictionary is replaced at once; LoadSetting throws if either XML file is
-            // missing, and this exception is not caught here.
+            // LoadSetting throws if either XML file is missing, and this exception is not caught
+            // here.
             LocalizeInfoObj = LoadSetting();
 
             // Must run before any deletion, because DeleteStudyFiles uses these paths and they
@@ -135,29 +134,21 @@ namespace Initialization.Model
         /// <returns></returns>
         private LocalizeDictionary LoadSetting()
         {
-            PlatformSetting platformSetting = new PlatformSetting();
-            LocalizeDictionary localizeDictionary = new LocalizeDictionary();
-
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(PlatformSetting));
             // Paths are built from the parent of the working directory, so the tool must be
             // started from a folder one level below the application root.
             TextReader txtReader = new StreamReader(_applicationRootPath + @"\Config\System\Platform\System\Platform\PlatformSetting.xml");
-            platformSetting = (PlatformSetting)xmlSerializer.Deserialize(txtReader);
+            PlatformSetting platformSetting = (PlatformSetting)xmlSerializer.Deserialize(txtReader);
             txtReader.Close();
-
-            string language;
 
             // The locale read from PlatformSetting.xml picks the language folder, for example
             // Language\<Locale>\InitializationDomainExtender.xml.
-            language = _applicationRootPath + @"\Config\System\Platform\System\Language\" + platformSetting.Locale + @"\InitializationDomainExtender.xml";
+            string language = _applicationRootPath + @"\Config\System\Platform\System\Language\" + platformSetting.Locale + @"\InitializationDomainExtender.xml";
 
-            FileStream readFileStream = null;
-            XmlSerializer mySerializer = null;
+            FileStream readFileStream = new FileStream(language, FileMode.Open);
+            XmlSerializer mySerializer = new XmlSerializer(typeof(LocalizeDictionary));
 
-            readFileStream = new FileStream(language, FileMode.Open);
-            mySerializer = new XmlSerializer(typeof(LocalizeDictionary));
-
-            localizeDictionary = (LocalizeDictionary)mySerializer.Deserialize(readFileStream);
+            LocalizeDictionary localizeDictionary = (LocalizeDictionary)mySerializer.Deserialize(readFileStream);
             readFileStream.Close();
 
             return localizeDictionary;
@@ -604,15 +595,9 @@ namespace Initialization.Model
         /// </summary>
         private void DeleteStudy(DirectoryInfo dirInfo, int imageLID)
         {
-            string[] fileNames;
-            string fileName;
             foreach (FileInfo fileInfo in dirInfo.GetFiles())
             {
-                fileName = string.Empty;
-                fileNames = null;
-                fileNames = fileInfo.Name.Split('.');
-                if (fileNames != null)
-                    fileName = fileNames.First();
+                string fileName = fileInfo.Name.Split('.').First();
 
                 int fileLID;
                 if (int.TryParse(fileName, out fileLID) && imageLID.Equals(fileLID))
