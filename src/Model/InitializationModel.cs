@@ -4,13 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 using System.IO;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using Initialization.ViewModel;
 using Initialization.View;
-using Microsoft.Win32;
 using Ionic.Zip;
 
 #endregion USING DIRECTIVES

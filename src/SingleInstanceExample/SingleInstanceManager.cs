@@ -1,6 +1,5 @@
 using System;
 using Microsoft.VisualBasic.ApplicationServices;
-using Initialization.Model;
 
 namespace SingleInstanceExample
 {

@@ -1,11 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-using System.Resources;
-using System.Security.Cryptography;
-using System.Xml.Serialization;
-using Microsoft.Win32;
-using Ionic.Zip;
 
 namespace Initialization.View
 {
