@@ -217,7 +217,7 @@ namespace Initialization.Model
                 InitializeToolSettingObj = (InitializationDomainExtenderSetting)xmlSerializer.Deserialize(xmlReaderFile);
                 xmlReaderFile.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -320,7 +320,7 @@ namespace Initialization.Model
                     reader.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -367,7 +367,7 @@ namespace Initialization.Model
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
             }
         }
@@ -395,7 +395,7 @@ namespace Initialization.Model
                 File.Copy(source, destination);
                 InitializationViewModel.ValueProgressBar += 1;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -433,7 +433,7 @@ namespace Initialization.Model
                     OverWriteDirectorySettings(targetsubdirectory, newDirectoryInfo);
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
             }
         }
@@ -461,7 +461,7 @@ namespace Initialization.Model
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
             }
         }
@@ -493,7 +493,7 @@ namespace Initialization.Model
                     DeleteStudyFiles(imageLID);
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
                 throw;
             }
@@ -579,7 +579,7 @@ namespace Initialization.Model
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
             }
         }
