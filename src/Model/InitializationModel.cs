@@ -84,7 +84,7 @@ namespace Initialization.Model
         #region PRIVATE METHODS
 
         /// <summary>
-        /// // Absolute path of the application
+        /// Absolute path of the application
         /// </summary>
         string _absolutePath = String.Empty;
 
@@ -660,7 +660,7 @@ namespace Initialization.Model
         }
         #region Progressbar
         /// <summary>
-        /// Function to increment the progress Bar Background Workder
+        /// Function to increment the progress bar background worker
         /// </summary>
         public void IncrementProgressBackgroundWorker()
         {
