@@ -114,10 +114,6 @@ namespace Initialization.Model
 
                 reader.Dispose();
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 this.CloseLocalDBConnection();
@@ -150,10 +146,6 @@ namespace Initialization.Model
                 LocalDBCommand.CommandText = sql;
 
                 LocalDBCommand.ExecuteNonQuery();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

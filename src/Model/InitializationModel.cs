@@ -208,19 +208,12 @@ namespace Initialization.Model
         /// </summary>
         public void InitializeXML()
         {
-            try
-            {
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(InitializationDomainExtenderSetting));
-                // The doubled backslash stays in the path; Windows usually treats it as a single
-                // separator.
-                FileStream xmlReaderFile = new FileStream(_applicationRootPath + @"\\Bin\Platform\Applications\Plugins\DomainExtenders\InitializationDomainExtender\InitializeToolDomainExtenderSetting.xml", FileMode.Open);
-                InitializeToolSettingObj = (InitializationDomainExtenderSetting)xmlSerializer.Deserialize(xmlReaderFile);
-                xmlReaderFile.Close();
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            XmlSerializer xmlSerializer = new XmlSerializer(typeof(InitializationDomainExtenderSetting));
+            // The doubled backslash stays in the path; Windows usually treats it as a single
+            // separator.
+            FileStream xmlReaderFile = new FileStream(_applicationRootPath + @"\\Bin\Platform\Applications\Plugins\DomainExtenders\InitializationDomainExtender\InitializeToolDomainExtenderSetting.xml", FileMode.Open);
+            InitializeToolSettingObj = (InitializationDomainExtenderSetting)xmlSerializer.Deserialize(xmlReaderFile);
+            xmlReaderFile.Close();
         }
 
         #endregion
@@ -251,78 +244,71 @@ namespace Initialization.Model
         #region ReadCSVFile
         private void ReadCSVFile(string path, string type)
         {
-            try
+            // Folder paths in the settings XML are relative to InstallFolder.
+            path = InitializeToolSettingObj.InstallFolder + @"\" + path;
+            string[] fileEntries = Directory.GetFiles(path, "*.csv");
+
+            foreach (string csvFile in fileEntries)
             {
-                // Folder paths in the settings XML are relative to InstallFolder.
-                path = InitializeToolSettingObj.InstallFolder + @"\" + path;
-                string[] fileEntries = Directory.GetFiles(path, "*.csv");
-
-                foreach (string csvFile in fileEntries)
+                string[] values = File.ReadAllLines(csvFile);
+                StreamReader reader = new StreamReader(csvFile);
+                while (!reader.EndOfStream)
                 {
-                    string[] values = File.ReadAllLines(csvFile);
-                    StreamReader reader = new StreamReader(csvFile);
-                    while (!reader.EndOfStream)
+                    string line = reader.ReadLine();
+                    // Each line has the form kind,relativePath, for example f,Log\App.log.
+                    // Kind f means a file and d means a directory. Other kinds are ignored, and
+                    // a line without a comma names nothing and is skipped.
+                    string[] fields = line.Split(',');
+                    if (fields.Length < 2)
                     {
-                        string line = reader.ReadLine();
-                        // Each line has the form kind,relativePath, for example f,Log\App.log.
-                        // Kind f means a file and d means a directory. Other kinds are ignored, and
-                        // a line without a comma names nothing and is skipped.
-                        string[] fields = line.Split(',');
-                        if (fields.Length < 2)
-                        {
-                            continue;
-                        }
-                        string kind = fields[0];
-                        string targetPath = InitializeToolSettingObj.InstallFolder + @"\" + fields[1];
-                        // The default copy has the same relative path under
-                        // DefaultFileFolder\DefaultSettings, so target and default trees mirror
-                        // each other.
-                        defaultPath = InitializeToolSettingObj.DefaultFileFolder + @"\DefaultSettings\" + fields[1];
+                        continue;
+                    }
+                    string kind = fields[0];
+                    string targetPath = InitializeToolSettingObj.InstallFolder + @"\" + fields[1];
+                    // The default copy has the same relative path under
+                    // DefaultFileFolder\DefaultSettings, so target and default trees mirror
+                    // each other.
+                    defaultPath = InitializeToolSettingObj.DefaultFileFolder + @"\DefaultSettings\" + fields[1];
 
-                        if (type == "LogFiles" || type == "CorrectionDataFiles")
+                    if (type == "LogFiles" || type == "CorrectionDataFiles")
+                    {
+                        switch (kind.ToLower())
                         {
-                            switch (kind.ToLower())
-                            {
-                                case "f":
-                                    DeleteFiles(targetPath, "f");
-                                    break;
-                                case "d":
-                                    DeleteFiles(targetPath, "d");
-                                    break;
-                            }
-                        }
-                        else if (type == "OperationDataFiles")
-                        {
-                            switch (kind.ToLower())
-                            {
-                                case "f":
-                                    // For operation data the path is not used; each f line deletes
-                                    // all study files and clears the database tables again.
-                                    InitializeOperationData(targetPath);
-                                    break;
-                            }
-                        }
-                        else
-                        {
-                            switch (kind.ToLower())
-                            {
-                                case "f":
-                                    OverWriteSettingsFiles(defaultPath, targetPath);
-                                    break;
-                                case "d":
-                                    DirectoryInfo source = new DirectoryInfo(defaultPath);
-                                    DirectoryInfo target = new DirectoryInfo(targetPath);
-                                    OverWriteDirectorySettings(source, target);
-                                    break;
-                            }
+                            case "f":
+                                DeleteFiles(targetPath, "f");
+                                break;
+                            case "d":
+                                DeleteFiles(targetPath, "d");
+                                break;
                         }
                     }
-                    reader.Close();
+                    else if (type == "OperationDataFiles")
+                    {
+                        switch (kind.ToLower())
+                        {
+                            case "f":
+                                // For operation data the path is not used; each f line deletes
+                                // all study files and clears the database tables again.
+                                InitializeOperationData(targetPath);
+                                break;
+                        }
+                    }
+                    else
+                    {
+                        switch (kind.ToLower())
+                        {
+                            case "f":
+                                OverWriteSettingsFiles(defaultPath, targetPath);
+                                break;
+                            case "d":
+                                DirectoryInfo source = new DirectoryInfo(defaultPath);
+                                DirectoryInfo target = new DirectoryInfo(targetPath);
+                                OverWriteDirectorySettings(source, target);
+                                break;
+                        }
+                    }
                 }
-            }
-            catch (Exception)
-            {
-                throw;
+                reader.Close();
             }
         }
 
@@ -483,19 +469,12 @@ namespace Initialization.Model
         #region InitializeStudyFiles
         private void InitializeStudyFiles(DBAccessor dbAccessor)
         {
-            try
-            {
-                string selQuery = "SELECT EXPOSE_IMAGE_INFO_LID FROM EXPOSE_IMAGE_INFO_TBL";
-                ExposeImageInfoLIDList = dbAccessor.GetImageInfoLID(selQuery);
+            string selQuery = "SELECT EXPOSE_IMAGE_INFO_LID FROM EXPOSE_IMAGE_INFO_TBL";
+            ExposeImageInfoLIDList = dbAccessor.GetImageInfoLID(selQuery);
 
-                foreach (int imageLID in ExposeImageInfoLIDList)
-                {
-                    DeleteStudyFiles(imageLID);
-                }
-            }
-            catch (Exception)
+            foreach (int imageLID in ExposeImageInfoLIDList)
             {
-                throw;
+                DeleteStudyFiles(imageLID);
             }
         }
         #endregion
