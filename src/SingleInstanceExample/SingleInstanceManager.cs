@@ -12,8 +12,9 @@ namespace SingleInstanceExample
         [STAThread]
         public static void Main(string[] args)
         {
-            // The start password, the first argument of the launch, chooses the role.
-            SingleInstanceManager sim = new SingleInstanceManager(args.Length > 0 ? args[0] : string.Empty);
+            // The start password chooses the role: the first argument of the launch, or without one
+            // the built-in ServiceTool, which chooses the Maintenance role.
+            SingleInstanceManager sim = new SingleInstanceManager(args.Length > 0 ? args[0] : "ServiceTool");
             sim.Run(args);
         }
 	    
