@@ -251,10 +251,8 @@ namespace Initialization.Model
             foreach (string csvFile in fileEntries)
             {
                 string[] values = File.ReadAllLines(csvFile);
-                StreamReader reader = new StreamReader(csvFile);
-                while (!reader.EndOfStream)
+                foreach (string line in values)
                 {
-                    string line = reader.ReadLine();
                     // Each line has the form kind,relativePath, for example f,Log\App.log.
                     // Kind f means a file and d means a directory. Other kinds are ignored, and
                     // a line without a comma names nothing and is skipped.
@@ -308,7 +306,6 @@ namespace Initialization.Model
                         }
                     }
                 }
-                reader.Close();
             }
         }
 
